@@ -94,7 +94,7 @@ public sealed class EasyflowClothObject : EasyflowObjectBase {
         // already exists.
         m_clonedMesh.triangles = unityClothTriangles;
 
-        m_clonedMat = new Material(EasyflowShaders.ClothVectors);
+        m_clonedMat = new Material(EasyflowShaders3.ClothVectors);
         // The id is scaled into 0..1 for the shader. For example, id 51 gives 0.2.
         m_clonedMat.SetFloat("_EFLOW_OBJID", Owner.Instance.GenerateObjectId(gameObject) / 255f);
     }

@@ -83,6 +83,13 @@ public class CarUI : MonoBehaviour
 		m_gearShiftTypeList = System.Enum.GetNames(typeof(GearShiftType));
 		m_tyreTypeList = System.Enum.GetNames(typeof(TyreType));		
 		m_suspTypeList = System.Enum.GetNames(typeof(SuspensionType));
+		m_toolbarStrings = new string[] { "Suspension", "Transmission", "Engine", "Wheels", "Brakes", "Body" };
+
+		// Ordinary tyre sizes: profiles 25..70 % and widths 155..335 mm in steps of 5 and 10.
+		m_tyreProfileValues = new int[] { 25, 30, 35, 40, 45, 50, 55, 60, 65, 70 };
+		m_tyreWidthValues = new int[] { 155, 165, 175, 185, 195, 205, 215, 225, 235, 245, 255, 265, 275, 285, 295, 305, 315, 325, 335 };
+		m_tyreProfileNames = System.Array.ConvertAll(m_tyreProfileValues, v => v.ToString());
+		m_tyreWidthNames = System.Array.ConvertAll(m_tyreWidthValues, v => v.ToString());
 
 		// Gear-count labels "1".."maxNumberOfGears"; slider index i means i+1 gears.
 		List<string> strings = new List<string>();

@@ -13,6 +13,7 @@ public partial class GUIRotatableItem : MonoBehaviour
 	
 	private bool m_visible = true;
 	private Vector2 m_pivot;
+	private Rect m_rect;
 
 	public bool visible
 	{

@@ -20,6 +20,7 @@ public partial class GUIUtil : MonoBehaviour
 
 	private float m_screenWidth;
 	private float m_screenHeight;
+	private Matrix4x4 m_scaleMatrix;
 	private static GUIUtil sm_instance;
 
 	public static GUIUtil instance

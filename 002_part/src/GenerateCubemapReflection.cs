@@ -8,6 +8,7 @@ public partial class GenerateCubemapReflection : MonoBehaviour
 	[SerializeField] private bool m_GenerateOnce;
 	[SerializeField] private bool m_OneFacePerFrame;
 	[SerializeField] private LayerMask m_CullingMask;
+	[SerializeField] private Vector3 m_PositionOffset;
 
 	[SerializeField] private float m_FarClipDistance;
 	[SerializeField] private string m_TexturePrefix;

@@ -62,6 +62,7 @@ public partial class HUD : MonoBehaviour
 	public partial class ImageWidget : Widget
 	{
 		[SerializeField]private Texture2D m_imageTexture;
+		[SerializeField]private Rect m_imageRect;
 		
 		public Texture2D imageTexture
 		{

@@ -7,6 +7,7 @@ public partial class LoadingTrackState : DemoBaseState
 	[SerializeField] private GUISkin m_skin;
 
 	private string m_message;
+	private Color m_messageColor;
 
 	public LoadingTrackState()
 	{

@@ -6,6 +6,8 @@ public class ReplayRigidbody : ReplayTransform
 {
 	Rigidbody		m_rigidbody;
 	ReplayStream[]	m_replayStreams;
+	Vector3			m_storedVelocity;
+	Vector3			m_storedAngularVelocity;
 
 	protected override void Awake()
 	{
@@ -72,7 +74,6 @@ public class ReplayRigidbody : ReplayTransform
 
 		if (m_rigidbody)
 		{
-			// These fields are not declared here; they come from a base class.
 			m_storedVelocity		= m_rigidbody.velocity;
 			m_storedAngularVelocity = m_rigidbody.angularVelocity;
 		}

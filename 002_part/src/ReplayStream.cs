@@ -28,6 +28,20 @@ public partial class ReplayStream
         public InterpType type   { get; set; }
     }
 
+    private struct Vec3Key
+    {
+        public float      time   { get; set; }
+        public Vector3    value  { get; set; }
+        public InterpType type   { get; set; }
+    }
+
+    private struct QuatKey
+    {
+        public float      time   { get; set; }
+        public Quaternion value  { get; set; }
+        public InterpType type   { get; set; }
+    }
+
     const float FLOAT_EPSILON = 0.01f;  // Epsilon for interpolation algorithm.
     const float VEC3_EPSILON  = 0.01f;  // Epsilon for interpolation algorithm.
     const float QUAT_EPSILON  = 0.0001f; // Epsilon for interpolation algorithm.
@@ -38,6 +52,8 @@ public partial class ReplayStream
     const float TIME_EPSILON  = 0.001f; // 1ms
 
     Dictionary<int, List<FloatKey>> m_floatKeysMap;
+    List<Vec3Key> m_vec3Keys;
+    List<QuatKey> m_quatKeys;
 
     public ReplayStream()
     {

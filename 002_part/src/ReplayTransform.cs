@@ -5,6 +5,8 @@ public class ReplayTransform : ReplayObject
 {
     private Transform m_transform;
     private ReplayStream m_replayStream;
+    private Vector3 m_storedPosition;
+    private Quaternion m_storedRotation;
 
     /// <summary>
     /// Caches transform and creates an empty stream per component instance.

@@ -8,6 +8,8 @@ public partial class Rudder : MonoBehaviour
     private Car m_car;
     [SerializeField]
     private float m_angleMax = 450f;
+    [SerializeField]
+    private Vector3 m_localRotationAxis;
 
     void Reset()
     {

@@ -10,6 +10,9 @@ public partial class SpeedoArrow : MonoBehaviour
     private float m_maxAngle;
     [SerializeField]
     private float m_maxSpeed;
+    [SerializeField]
+    private Vector3 m_localRotateAxis;
+    private Quaternion m_oldLocalRotation;
 
     void Reset()
     {

@@ -7,6 +7,7 @@ public partial class CARXSmokeObstacles : MonoBehaviour
 	[Serializable]
 	partial class Obstacle
 	{
+		public Vector3 center;
 		public float radius;
 		public Obstacle()
 		{

@@ -9,6 +9,8 @@ public partial class CARXSurfaceEffectsDesc : MonoBehaviour
 	private AudioClip m_rollAudioClip; // Roll
 	[SerializeField]
 	private bool m_emitWheelSmoke; // Генерировать дым
+	[SerializeField]
+	private Color m_wheelSmokeColor;
 
 	/// <summary>
 	/// Read-only accessors; the values are set in the inspector.

@@ -15,6 +15,8 @@ public partial class CARXTrailerJoint : MonoBehaviour
 	private float m_horAngLimit = 90.0f;
 	[SerializeField]
 	private float m_screwAndLimit = 6.0f;
+	[SerializeField]
+	private Vector3 m_anchor;
 
 	void Reset()
 	{

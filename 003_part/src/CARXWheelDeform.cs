@@ -46,6 +46,9 @@ public partial class CARXWheelDeform : MonoBehaviour
   float m_currentTyreWidth;
   int[] m_discVertexIndices;
   int[] m_tyreVertexIndices;
+  Vector3[] m_discVertices;
+  Vector3[] m_tyreVertices;
+  Vector3[] m_morphedTyreVertices;
   bool m_discMorphingOk;
   bool m_tyreMorphingOk;
 

@@ -7,7 +7,7 @@ using CarX;
 public class CARXWheelForces : MonoBehaviour
 {
   [SerializeField]
-  Material m_material;
+  UnityEngine.Material m_material;
 
   CARXWheelAccessor m_wheelAccessor;
   LineRenderer m_longForceLine;

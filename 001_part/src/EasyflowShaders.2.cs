@@ -1,6 +1,0 @@
-using UnityEngine;
-using UnityEditor;
-
-internal partial class EasyflowShaders
-{
-}
