@@ -42,11 +42,6 @@ public sealed class Easyflow : MonoBehaviour {
         set { m_cullingMask = value; }
     }
 
-    public float BlurAmount {
-        get { return m_blurAmount; }
-        set { m_blurAmount = value; }
-    }
-
     private void Awake() {
         if (s_firstInstance == null) {
             s_firstInstance = this;
