@@ -109,7 +109,7 @@ public sealed class EasyflowClothObject : EasyflowObjectBase {
 
         // Compute motion vectors:
         for (int i = 0; i < m_vertexCount; i++) {
-            prevVertex = m_prevCenters[i]; prevVertex.w = 1f;
+            prevVertex = m_currCenters[i]; prevVertex.w = 1f;
             currVertex = (Vector4)unityClothVertices[i]; currVertex.w = 1f;
             m_prevCenters[i] = m_currCenters[i];
             m_currCenters[i] = currVertex;

@@ -596,6 +596,9 @@ namespace UnityEngine
 		/// <summary>Forgets every object, level and setting, so a new run starts from nothing.</summary>
 		public static void Reset()
 		{
+			// Destroyed as a level load destroys them, so scripts drop what they keep in statics.
+			foreach (GameObject go in SceneObjects())
+				if (go.transform.m_parent == null) DestroyNow(go);
 			s_scene.Clear();
 			s_destroyQueue.Clear();
 			s_coroutines.Clear();
@@ -776,21 +779,16 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, string> s_values;
+		static string s_path;
 
-		public static string path
-		{
-			get
-			{
-				string p = Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS");
-				return string.IsNullOrEmpty(p) ? Path.Combine(Directory.GetCurrentDirectory(), "playerprefs.txt") : p;
-			}
-		}
-
+		// The file is chosen when the preferences are loaded and kept for the run.
 		internal static void Reload()
 		{
+			s_path = Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS");
+			if (string.IsNullOrEmpty(s_path)) s_path = Path.Combine(Directory.GetCurrentDirectory(), "playerprefs.txt");
 			s_values = new Dictionary<string, string>();
-			if (!File.Exists(path)) return;
-			foreach (string line in File.ReadAllLines(path))
+			if (!File.Exists(s_path)) return;
+			foreach (string line in File.ReadAllLines(s_path))
 			{
 				int eq = line.IndexOf('=');
 				if (eq > 0) s_values[line.Substring(0, eq)] = line.Substring(eq + 1);
@@ -806,7 +804,7 @@ namespace UnityEngine
 		{
 			List<string> lines = new List<string>();
 			foreach (KeyValuePair<string, string> kv in Values) lines.Add(kv.Key + "=" + kv.Value);
-			File.WriteAllLines(path, lines);
+			File.WriteAllLines(s_path, lines);
 		}
 
 		public static int GetInt(string key, int defaultValue)
