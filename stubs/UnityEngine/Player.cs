@@ -19,6 +19,7 @@ namespace UnityEngine
 		static List<Coroutine> s_coroutines = new List<Coroutine>();
 		static Dictionary<string, Action> s_levels = new Dictionary<string, Action>();
 		static List<string> s_levelOrder = new List<string>();
+		static Dictionary<string, int> s_levelFrames = new Dictionary<string, int>();
 		static string s_pendingLevel;
 		static Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
 
@@ -413,10 +414,16 @@ namespace UnityEngine
 		public static void RegisterLevel(string name, Action build)
 		{
 			s_levels[name] = build;
+			s_levelFrames[name] = Time.frameCount;
 			if (!s_levelOrder.Contains(name)) s_levelOrder.Add(name);
 		}
 
-		internal static bool HasLevel(string name) { return s_levels.ContainsKey(name); }
+		// A level's data streams in during the frame after it was registered.
+		internal static bool IsStreamed(string name)
+		{
+			int frame;
+			return s_levelFrames.TryGetValue(name, out frame) && Time.frameCount > frame + 1;
+		}
 
 		internal static void RequestLevel(string name)
 		{
@@ -604,6 +611,7 @@ namespace UnityEngine
 			s_coroutines.Clear();
 			s_levels.Clear();
 			s_levelOrder.Clear();
+			s_levelFrames.Clear();
 			s_pendingLevel = null;
 			errors.Clear();
 			renderLog.Clear();
@@ -659,7 +667,7 @@ namespace UnityEngine
 
 		public static void Quit() { Player.quitRequested = true; }
 		public static void LoadLevel(string name) { Player.RequestLevel(name); }
-		public static bool CanStreamedLevelBeLoaded(string name) { return Player.HasLevel(name); }
+		public static bool CanStreamedLevelBeLoaded(string name) { return Player.IsStreamed(name); }
 	}
 
 	public static class Screen
