@@ -74,7 +74,10 @@ public static class Program
 				foreach (GUIControl control in GUI.lastPass)
 					output.WriteLine(control);
 				break;
-			case "show": Show(Find(rest), output); break;
+			case "show":
+				foreach (GameObject go in FindAll(rest))
+					Show(go, output);
+				break;
 			case "engine":
 				output.WriteLine("time {0:0.00} timeScale {1} frame {2} audioPaused {3}", Time.time, Time.timeScale, Time.frameCount, AudioListener.pause);
 				output.WriteLine("screen {0}x{1} fullScreen {2} cursor shown {3} locked {4}", Screen.width, Screen.height, Screen.fullScreen, Screen.showCursor, Screen.lockCursor);
@@ -113,6 +116,19 @@ public static class Program
 		return current.gameObject;
 	}
 
+	/// <summary>Every scene object at a path of names joined by '/': siblings of one name all match.</summary>
+	public static List<GameObject> FindAll(string path)
+	{
+		string[] names = path.Split('/');
+		List<Transform> current = new List<Transform>();
+		foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
+			if (go.transform.parent == null && go.name == names[0]) current.Add(go.transform);
+		for (int i = 1; i < names.Length; i++)
+			current = current.SelectMany(t => t.Cast<Transform>()).Where(t => t.name == names[i]).ToList();
+		if (current.Count == 0) throw new ArgumentException("no object " + path);
+		return current.Select(t => t.gameObject).ToList();
+	}
+
 	static readonly HashSet<string> s_skipped = new HashSet<string> { "transform", "gameObject", "camera", "renderer", "rigidbody", "tag", "hideFlags", "name", "enabled" };
 
 	/// <summary>Prints an object and each of its components: enabled, public property values.</summary>
@@ -131,12 +147,26 @@ public static class Program
 				catch (TargetInvocationException) { continue; }
 				output.WriteLine("    {0} = {1}", p.Name, Format(value));
 			}
+			// Indexed getters (GetX(int i) beside an int count), one line an index.
+			PropertyInfo count = c.GetType().GetProperty("count");
+			if (count == null || count.PropertyType != typeof(int)) continue;
+			foreach (MethodInfo m in c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+				if (m.Name.StartsWith("Get") && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(int))
+					for (int i = 0; i < (int)count.GetValue(c); i++)
+						output.WriteLine("    {0}({1}) = {2}", m.Name, i, Format(m.Invoke(c, new object[] { i })));
 		}
 	}
 
 	static string Format(object value)
 	{
 		if (value == null) return "null";
+		Mesh mesh = value as Mesh;
+		if (mesh) return MeshExtent(mesh);
+		if (value is Particle)
+		{
+			Particle p = (Particle)value;
+			return string.Format(CultureInfo.InvariantCulture, "{0} energy {1:0.###}/{2:0.###} alpha {3:0.###}", p.position, p.energy, p.startEnergy, p.color.a);
+		}
 		UnityEngine.Object obj = value as UnityEngine.Object;
 		if (obj is UnityEngine.Object) return obj ? obj.name : "null";
 		if (value is string) return "\"" + value + "\"";
@@ -144,5 +174,23 @@ public static class Program
 			return "[" + string.Join(", ", ((IEnumerable)value).Cast<object>().Select(Format)) + "]";
 		if (value is float) return ((float)value).ToString("0.###", CultureInfo.InvariantCulture);
 		return Convert.ToString(value, CultureInfo.InvariantCulture);
+	}
+
+	/// <summary>A mesh as its name, vertex count and the box its vertices span.</summary>
+	static string MeshExtent(Mesh mesh)
+	{
+		Vector3[] v = mesh.vertices;
+		Vector3 min = v.Length > 0 ? v[0] : Vector3.zero, max = min;
+		foreach (Vector3 p in v)
+		{
+			min = new Vector3(Mathf.Min(min.x, p.x), Mathf.Min(min.y, p.y), Mathf.Min(min.z, p.z));
+			max = new Vector3(Mathf.Max(max.x, p.x), Mathf.Max(max.y, p.y), Mathf.Max(max.z, p.z));
+		}
+		return string.Format(CultureInfo.InvariantCulture, "{0} ({1} vertices from {2} to {3})", mesh.name, v.Length, Format3(min), Format3(max));
+	}
+
+	static string Format3(Vector3 v)
+	{
+		return string.Format(CultureInfo.InvariantCulture, "({0:0.####}, {1:0.####}, {2:0.####})", v.x, v.y, v.z);
 	}
 }

@@ -277,5 +277,15 @@ namespace CarX
 			deform = new Plane(t.InverseTransformDirection(car.getTransform.up), radius - deflection);
 			return true;
 		}
+
+		/// <summary>
+		/// What the wheel reports, for a host's inspection.
+		/// </summary>
+		public override string ToString()
+		{
+			return string.Format(System.Globalization.CultureInfo.InvariantCulture,
+				"patch {0} w {1:0.##} w0 {2:0.##} sr {3:0.#} sa {4:0.#} srVol {5:0.###} saVol {6:0.###} vertForce {7} longForce {8} latForce {9} radius {10:0.####}",
+				HasPatch(), w, w0, sr, sa, srVol, saVol, vertForce, longForce, latForce, radius);
+		}
 	}
 }
