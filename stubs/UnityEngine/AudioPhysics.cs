@@ -47,7 +47,6 @@ namespace UnityEngine
 	{
 		List<Particle> m_particles = new List<Particle>();
 
-		public bool emit { get; set; }
 		public float minSize { get; set; } = 0.1f;
 		public float maxSize { get; set; } = 0.1f;
 		public float minEnergy { get; set; } = 3f;

@@ -177,12 +177,6 @@ namespace UnityEngine
 			return co;
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner)
-		{
-			foreach (Coroutine co in s_coroutines)
-				if (co.m_owner == (object)owner) co.m_done = true;
-		}
-
 		static void StepCoroutine(Coroutine co)
 		{
 			if (co.m_done) return;
@@ -465,10 +459,8 @@ namespace UnityEngine
 
 			if (Time.timeScale > 0f)
 			{
-				Time.s_inFixedStep = true;
 				foreach (Behaviour b in LiveBehaviours())
 					if (b.enabled && b.m_started) Invoke(b, "FixedUpdate");
-				Time.s_inFixedStep = false;
 				foreach (GameObject go in SceneObjects())
 				{
 					Rigidbody body = go.GetComponent<Rigidbody>();
@@ -632,11 +624,9 @@ namespace UnityEngine
 		static float s_time;
 		static int s_frameCount;
 		static float s_timeScale = 1f;
-		internal static bool s_inFixedStep;
 
 		public static float timeScale { get { return s_timeScale; } set { s_timeScale = value; } }
 		public static float deltaTime { get { return Player.Step * s_timeScale; } }
-		public static float fixedDeltaTime { get { return Player.Step; } }
 		public static float time { get { return s_time; } }
 		public static int frameCount { get { return s_frameCount; } }
 
@@ -663,7 +653,6 @@ namespace UnityEngine
 		public static bool isEditor { get { return false; } }
 		public static bool isPlaying { get { return true; } }
 		public static string loadedLevelName { get { return s_loadedLevelName; } }
-		public static int loadedLevel { get { return s_loadedLevel; } }
 
 		public static void Quit() { Player.quitRequested = true; }
 		public static void LoadLevel(string name) { Player.RequestLevel(name); }
@@ -700,9 +689,9 @@ namespace UnityEngine
 		internal static void Reset()
 		{
 			Configure(1024, 768,
-				new Resolution { width = 800, height = 600, refreshRate = 60 },
-				new Resolution { width = 1024, height = 768, refreshRate = 60 },
-				new Resolution { width = 1920, height = 1080, refreshRate = 60 });
+				new Resolution { width = 800, height = 600 },
+				new Resolution { width = 1024, height = 768 },
+				new Resolution { width = 1920, height = 1080 });
 			fullScreen = false;
 			showCursor = true;
 			lockCursor = false;
@@ -719,8 +708,7 @@ namespace UnityEngine
 		UpArrow = 273, DownArrow, RightArrow, LeftArrow,
 		F1 = 282, F2, F3, F4, F5, F6, F7, F8, F9, F10, F11, F12,
 		RightShift = 303, LeftShift, RightControl, LeftControl, RightAlt, LeftAlt,
-		Mouse0 = 323, Mouse1, Mouse2,
-		JoystickButton0 = 330, JoystickButton1, JoystickButton2, JoystickButton3
+		Mouse0 = 323, Mouse1, Mouse2
 	}
 
 	/// <summary>Input as the host sets it: keys and buttons by name, axes by value, the mouse position.</summary>
@@ -762,7 +750,6 @@ namespace UnityEngine
 		public static bool anyKey { get { return s_current.Count > 0; } }
 		public static bool GetKey(KeyCode key) { return s_current.Contains(key.ToString()); }
 		public static bool GetKeyDown(KeyCode key) { return IsDown(key.ToString()); }
-		public static bool GetKeyUp(KeyCode key) { return IsUp(key.ToString()); }
 		public static bool GetButton(string name) { return s_current.Contains(name); }
 		public static bool GetButtonDown(string name) { return IsDown(name); }
 		public static bool GetButtonUp(string name) { return IsUp(name); }
@@ -829,13 +816,11 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) { Values[key] = "i:" + value.ToString(CultureInfo.InvariantCulture); Save(); }
 		public static void SetFloat(string key, float value) { Values[key] = "f:" + value.ToString("R", CultureInfo.InvariantCulture); Save(); }
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 	}
 
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message); }
-		public static void LogWarning(object message) { Console.Error.WriteLine("warning: " + message); }
 		public static void LogError(object message) { Console.Error.WriteLine("error: " + message); }
 	}
 
@@ -854,7 +839,6 @@ namespace UnityEngine
 	public struct LayerMask
 	{
 		int m_mask;
-		public int value { get { return m_mask; } set { m_mask = value; } }
 		public static implicit operator int(LayerMask mask) { return mask.m_mask; }
 		public static implicit operator LayerMask(int mask) { LayerMask m = new LayerMask(); m.m_mask = mask; return m; }
 		public static int NameToLayer(string layerName)

@@ -29,16 +29,6 @@ namespace UnityEngine
 
 		public static Camera current { get; internal set; }
 
-		public static Camera main
-		{
-			get
-			{
-				foreach (Object o in FindObjectsOfType(typeof(Camera)))
-					if (((Camera)o).tag == "MainCamera" && ((Camera)o).enabled) return (Camera)o;
-				return null;
-			}
-		}
-
 		public int pixelWidth { get { return targetTexture ? targetTexture.width : Screen.width; } }
 		public int pixelHeight { get { return targetTexture ? targetTexture.height : Screen.height; } }
 		public float aspect { get { return pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f; } }
@@ -155,7 +145,6 @@ namespace UnityEngine
 				m_properties.Add(p.Groups[1].Value);
 		}
 
-		public bool isSupported { get { return m_text.Length > 0; } }
 		internal int passCount { get { return Regex.Matches(m_text, "\\bPass\\s*\\{").Count; } }
 	}
 
@@ -180,12 +169,10 @@ namespace UnityEngine
 		public void SetFloat(string propertyName, float value) { m_values[propertyName] = value; }
 		public void SetMatrix(string propertyName, Matrix4x4 value) { m_values[propertyName] = value; }
 		public void SetVector(string propertyName, Vector4 value) { m_values[propertyName] = value; }
-		public void SetColor(string propertyName, Color value) { m_values[propertyName] = value; }
 		public void SetTexture(string propertyName, Texture value) { m_values[propertyName] = value; }
 
 		public float GetFloat(string propertyName) { return Get<float>(propertyName); }
 		public Matrix4x4 GetMatrix(string propertyName) { return Get<Matrix4x4>(propertyName); }
-		public Vector4 GetVector(string propertyName) { return Get<Vector4>(propertyName); }
 		public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName); }
 
 		T Get<T>(string propertyName)
@@ -238,9 +225,6 @@ namespace UnityEngine
 		}
 		public static RenderTexture GetTemporary(int width, int height) { return GetTemporary(width, height, 0); }
 		public static void ReleaseTemporary(RenderTexture temp) { if (temp) temp.m_destroyed = true; }
-
-		public bool Create() { return true; }
-		public void Release() { }
 	}
 
 	public static class Graphics
@@ -304,9 +288,7 @@ namespace UnityEngine
 		}
 
 		public int[] GetTriangles(int submesh) { return (int[])m_subMeshes[submesh].Clone(); }
-		public void SetTriangles(int[] triangles, int submesh) { m_subMeshes[submesh] = (int[])triangles.Clone(); }
 		public void RecalculateBounds() { }
-		public void RecalculateNormals() { }
 	}
 
 	public class MeshFilter : Component
