@@ -78,7 +78,8 @@ namespace UnityEngine
 						b.m_awoken = true;
 						Invoke(b, "Awake");
 					}
-					bool shouldEnable = live && b.enabled && b.m_awoken && IsLive(go) && !b.m_destroyed;
+					// Awake may have deactivated or destroyed the object, so liveness is asked again.
+					bool shouldEnable = b.enabled && b.m_awoken && IsLive(go) && !b.m_destroyed;
 					if (shouldEnable && !b.m_enableSent)
 					{
 						b.m_enableSent = true;
