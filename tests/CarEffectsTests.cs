@@ -73,7 +73,7 @@ public class CarEffectsTests
 	}
 
 	[Fact]
-	public void TurboLoopFollowsTheTurbineAndBlowOffPlaysWhileItsInputRises()
+	public void TurboLoopFollowsTheTurbineAndBlowOffPlaysWhenTheThrottleCloses()
 	{
 		DemoRun.StartRace();
 		CARXCar car = DemoRun.Find<CARXCar>(Car);
@@ -83,20 +83,19 @@ public class CarEffectsTests
 		car.SetCarDesc(desc, false);
 		AudioSource[] s = Children<AudioSource>(Car, "TurboSoundObject");
 		DemoRun.Run("axis Accel 1", "frames 20");
-		float boost, rpm, input;
-		car.GetEngineTurboParams(out boost, out rpm, out input);
-		Assert.True(rpm > 0f && input > 0f);
+		float boost, rpm, blowOff;
+		car.GetEngineTurboParams(out boost, out rpm, out blowOff);
+		Assert.True(rpm > 0.05f);
 		Assert.Equal(0.105f * Mathf.Min(rpm * 5f, 1f), s[0].volume, 5);
 		Assert.Equal(0.2f + rpm * 7f, s[0].pitch, 4);
-		Assert.Equal(Mathf.Min(1.4f * input, 1f), s[1].volume, 4);
-		Assert.True(s[0].isPlaying && s[1].isPlaying);
+		Assert.True(s[0].isPlaying);
+		Assert.False(s[1].isPlaying || s[1].volume > 0f || blowOff > 0f);
 
-		// Falling, the blow-off keeps its level and plays on until its input reaches zero.
-		float blowOff = s[1].volume;
-		DemoRun.Run("axis Accel 0", "frames 8");
-		car.GetEngineTurboParams(out boost, out rpm, out input);
-		Assert.True(input > 0f && input < 0.7f && s[1].isPlaying);
-		Assert.Equal(blowOff, s[1].volume);
+		// Closing the throttle vents the spun-up turbine: the blow-off plays at that level, then stops.
+		DemoRun.Run("axis Accel 0", "frames 2");
+		car.GetEngineTurboParams(out boost, out rpm, out blowOff);
+		Assert.True(s[1].isPlaying && blowOff > 0.2f);
+		Assert.Equal(1.4f * blowOff, s[1].volume, 4);
 		DemoRun.Run("frames 30");
 		Assert.False(s[1].isPlaying);
 

@@ -207,9 +207,9 @@ public class DrivingTests
 		Assert.True(Vector3.Dot(car.velocity, car.transform.forward) > 0f);
 	}
 
-	// During a shift the throttle is halved; C held presses the clutch, released it springs back.
+	// During a shift the throttle is halved; the clutch follows its axis, C held presses it fully.
 	[Fact]
-	public void ThrottleIsHalvedWhileShiftingAndCHoldsTheClutch()
+	public void ThrottleIsHalvedWhileShiftingAndTheClutchFollowsItsAxisOrC()
 	{
 		DemoRun.StartRace();
 		CARXCar car = DemoRun.Find<CARXCar>("Hatchback(Clone)");
@@ -220,9 +220,11 @@ public class DrivingTests
 		Assert.True(car.isShifting);
 		Assert.Equal(0.5f, car.accelerate);
 
+		DemoRun.Run("axis Clutch 0.5", "frames 2");
+		Assert.Equal(0.5f, car.clutch);
 		DemoRun.Run("hold C", "frames 1");
 		Assert.Equal(1f, car.clutch);
 		DemoRun.Run("release C", "frames 1");
-		Assert.True(car.clutch < 1f);
+		Assert.Equal(0.5f, car.clutch);
 	}
 }

@@ -135,6 +135,7 @@ public class CarInputControl : MonoBehaviour
 			// Throttle is halved during a gear change.
 			m_car.accelerate = m_car.isShifting ? accel * 0.5f : accel;
 			m_car.brake = brake;
+			m_car.clutch = clutch;
 
 			if (Input.GetKey(KeyCode.C))
 			{

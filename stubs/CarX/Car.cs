@@ -55,7 +55,8 @@ namespace CarX
 		private float m_rpm;
 		private float m_load;
 		private float m_trbRPM;
-		private float m_trbInput;
+		private float m_blowOff;
+		private float m_lastAccelerate;
 
 		// Motion state read by the wheels.
 		private float m_speed;
@@ -96,8 +97,7 @@ namespace CarX
 		}
 
 		/// <summary>
-		/// 1 is the pedal down (engine disconnected). The pedal springs back by itself within
-		/// 0.2 s unless it is set again.
+		/// 1 is the pedal down (engine disconnected).
 		/// </summary>
 		public float clutch
 		{
@@ -197,7 +197,7 @@ namespace CarX
 			m_driveSlip = 0.0f;
 			m_fuelCut = false;
 			m_trbRPM = 0.0f;
-			m_trbInput = 0.0f;
+			m_blowOff = 0.0f;
 		}
 
 		// Engine
@@ -233,15 +233,15 @@ namespace CarX
 		}
 
 		/// <summary>
-		/// boost in bar, trbRPM 0..0.25 (turbine speed as a fraction), trbInput the throttle the
-		/// turbo follows. All zero without a turbo.
+		/// boost in bar, trbRPM 0..0.25 (turbine speed as a fraction), blowOff 0..1 the venting of
+		/// the blow-off valve. All zero without a turbo.
 		/// </summary>
-		public void GetEngineTurboParams(out float boost, out float trbRPM, out float trbInput)
+		public void GetEngineTurboParams(out float boost, out float trbRPM, out float blowOff)
 		{
 			bool turbo = m_carDesc.engine.turboCharged;
 			boost = turbo ? m_carDesc.engine.turboPressure * m_trbRPM / 0.25f : 0.0f;
 			trbRPM = turbo ? m_trbRPM : 0.0f;
-			trbInput = turbo ? m_trbInput : 0.0f;
+			blowOff = turbo ? m_blowOff : 0.0f;
 		}
 
 		// Motion
@@ -369,9 +369,6 @@ namespace CarX
 			UpdateGearbox(dt);
 			UpdateMotion(dt);
 			UpdateEngine(dt);
-
-			// The clutch pedal springs back.
-			m_clutch = Mathf.MoveTowards(m_clutch, 0.0f, 5.0f * dt);
 		}
 
 		// Model
@@ -459,8 +456,8 @@ namespace CarX
 			float peak = Mathf.Max(e.maxTorqueRPM, 1.0f);
 			float x = (rpm - peak) / peak;
 			float torque = e.maxTorque * Mathf.Clamp(1.0f - 0.5f * x * x, 0.3f, 1.0f);
-			float boost, trbRPM, trbInput;
-			GetEngineTurboParams(out boost, out trbRPM, out trbInput);
+			float boost, trbRPM, blowOff;
+			GetEngineTurboParams(out boost, out trbRPM, out blowOff);
 			return torque * (1.0f + 0.5f * boost);
 		}
 
@@ -546,7 +543,7 @@ namespace CarX
 				m_rpm = Mathf.MoveTowards(m_rpm, m_starter > 0.0f ? 250.0f : 0.0f, 3000.0f * dt);
 				m_load = 0.0f;
 				m_fuelCut = false;
-				m_trbInput = 0.0f;
+				m_blowOff = 0.0f;
 				m_trbRPM = Mathf.MoveTowards(m_trbRPM, 0.0f, 0.25f * dt);
 				return;
 			}
@@ -575,16 +572,23 @@ namespace CarX
 			m_rpm = Mathf.Clamp(Mathf.Lerp(wheelRPM, freeRPM, open), e.idleRPM, e.revLimiter);
 			m_load = Mathf.MoveTowards(m_load, input, 5.0f * dt);
 
-			// The turbo follows the throttle; its turbine spins up toward throttle x RPM fraction.
+			// The turbine spins up toward throttle x RPM fraction. When the throttle pedal closes,
+			// the blow-off valve vents at the turbine's speed fraction (0..1) of that moment, then
+			// falls back to 0 within half a second; it stays 0 while the throttle is held or opens.
 			if (e.turboCharged)
 			{
-				m_trbInput = Mathf.MoveTowards(m_trbInput, input, 4.0f * dt);
+				m_blowOff = Mathf.MoveTowards(m_blowOff, 0.0f, 2.0f * dt);
+				if (m_accelerate < 0.1f && m_lastAccelerate >= 0.1f)
+				{
+					m_blowOff = Mathf.Max(m_blowOff, m_trbRPM / 0.25f);
+				}
+				m_lastAccelerate = m_accelerate;
 				float target = 0.25f * input * Mathf.Clamp01(m_rpm / Mathf.Max(e.revLimiter, 1.0f));
 				m_trbRPM = Mathf.MoveTowards(m_trbRPM, target, 0.25f * dt);
 			}
 			else
 			{
-				m_trbInput = 0.0f;
+				m_blowOff = 0.0f;
 				m_trbRPM = 0.0f;
 			}
 		}
