@@ -10,10 +10,11 @@ public class ReplayStreamTests
 		return ((IList)typeof(ReplayStream).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(stream)).Count;
 	}
 
-	// The fits extrapolate with the engine's Lerp and Slerp, which clamp their parameter, so only
-	// runs of equal samples fit the previous key; every changing sample stays a key.
+	// The fits extrapolate past the last key, so a run of equal samples, a position moving at a
+	// steady rate and a value on a parabola each keep only a few keys, and reads between them lie
+	// on the written values.
 	[Fact]
-	public void EqualSamplesAreCompactedAndChangingOnesReadBetweenKeys()
+	public void EqualAndSteadilyChangingSamplesAreCompactedAndReadBetweenKeys()
 	{
 		ReplayStream stream = new ReplayStream();
 		for (int i = 0; i <= 10; i++)
@@ -22,13 +23,21 @@ public class ReplayStreamTests
 
 		for (int i = 11; i <= 20; i++)
 			stream.WriteVector3(i * 0.1f, new Vector3(3f + i - 10, 0f, 0f));
-		Assert.Equal(12, KeyCount(stream, "m_vec3Keys"));
+		Assert.Equal(4, KeyCount(stream, "m_vec3Keys"));
 
 		Vector3 v = Vector3.zero;
 		stream.ReadVector3(0.55f, ref v);
 		Assert.Equal(3f, v.x, 3);
 		stream.ReadVector3(1.55f, ref v);
 		Assert.Equal(8.5f, v.x, 3);
+
+		for (int i = 0; i <= 20; i++)
+			stream.WriteFloat(1, i * 0.1f, i * i * 0.5f);
+		IDictionary floats = (IDictionary)typeof(ReplayStream).GetField("m_floatKeysMap", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(stream);
+		Assert.Equal(4, ((IList)floats[1]).Count);
+		float f = 0f;
+		stream.ReadFloat(1, 1.55f, ref f);
+		Assert.Equal(120.125f, f, 2);
 	}
 
 	[Fact]

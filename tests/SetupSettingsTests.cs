@@ -91,6 +91,19 @@ public class SetupSettingsTests
 		Assert.Equal(CarInputControl.ControlType.Mouse, input.controlType);
 	}
 
+	// A settings page that found no Settings stays closed when the settings state opens.
+	[Fact]
+	public void SettingsPageWithoutSettingsStaysClosed()
+	{
+		DemoRun.StartRace();
+		Object.DestroyImmediate(DemoRun.Find<Settings>());
+		Object.DestroyImmediate(DemoRun.Find<SettingsUI>());
+		SettingsUI page = new GameObject("Page").AddComponent<SettingsUI>();
+		DemoRun.Run("press Escape", "frames 2", "click Settings", "frames 2");
+		Assert.True(DemoRun.Find<SettingsState>("Game/RaceState/InGameMenuState/SettingsState").enabled);
+		Assert.False(page.enabled);
+	}
+
 	// The control type steps without wrapping, each type shows its own panel, and the panel's
 	// sliders reach the input.
 	[Fact]

@@ -791,6 +791,7 @@ class EasyflowShaders {
 				"\t\ttmpvar_10 = mix (arg0_9, xlv_TEXCOORD2, vec4(_EFLOW_SKINNED)).xyz;\n"+
 				"\t\tmotion_2 = tmpvar_10;\n"+
 				"\t\tmotion_2.z = (sqrt(dot (motion_2.xy, motion_2.xy)) * 8.00000);\n"+
+				"\t\tmotion_2.xy = ((normalize (motion_2.xy) * 0.500000) + 0.500000);\n"+
 				"\t\tmediump vec3 tmpvar_11;\n"+
 				"\t\ttmpvar_11 = clamp (motion_2, 0.000000, 1.00000);\n"+
 				"\t\thighp vec4 tmpvar_12;\n"+
@@ -877,6 +878,7 @@ class EasyflowShaders {
 				"\t\ttmpvar_10 = mix (arg0_9, xlv_TEXCOORD2, vec4(_EFLOW_SKINNED)).xyz;\n"+
 				"\t\tmotion_2 = tmpvar_10;\n"+
 				"\t\tmotion_2.z = (sqrt(dot (motion_2.xy, motion_2.xy)) * 8.00000);\n"+
+				"\t\tmotion_2.xy = ((normalize (motion_2.xy) * 0.500000) + 0.500000);\n"+
 				"\t\tmediump vec3 tmpvar_11;\n"+
 				"\t\ttmpvar_11 = clamp (motion_2, 0.000000, 1.00000);\n"+
 				"\t\thighp vec4 tmpvar_12;\n"+
@@ -996,8 +998,8 @@ class EasyflowShaders {
 				"\t\t}\n"+
 				"\t\tProgram \"fp\" {\n"+
 				"\t\t// Fragment combos: 1\n"+
-				"\t\t//   opengl - ALU: 17 to 17, TEX: 1 to 1\n"+
-				"\t\t//   d3d9 - ALU: 18 to 18, TEX: 2 to 2\n"+
+				"\t\t//   opengl - ALU: 19 to 19, TEX: 1 to 1\n"+
+				"\t\t//   d3d9 - ALU: 20 to 20, TEX: 2 to 2\n"+
 				"\t\t//   d3d11 - ALU: 9 to 9, TEX: 1 to 1, FLOW: 1 to 1\n"+
 				"\t\t//   d3d11_9x - ALU: 9 to 9, TEX: 1 to 1, FLOW: 1 to 1\n"+
 				"\t\tSubProgram \"opengl \" {\n"+
@@ -1008,9 +1010,9 @@ class EasyflowShaders {
 				"\t\tSetTexture 0 [_MainTex] 2D\n"+
 				"\t\t\"!!ARBfp1.0\n"+
 				"\t\tOPTION ARB_precision_hint_fastest;\n"+
-				"\t\t# 17 ALU, 1 TEX\n"+
+				"\t\t# 19 ALU, 1 TEX\n"+
 				"\t\tPARAM c[4] = { program.local[0..2],\n"+
-				"\t\t{ 8 } };\n"+
+				"\t\t{ 8, 0.5 } };\n"+
 				"\t\tTEMP R0;\n"+
 				"\t\tTEX R0.w, fragment.texcoord[3], texture[0], 2D;\n"+
 				"\t\tSLT R0.x, R0.w, c[0];\n"+
@@ -1026,11 +1028,13 @@ class EasyflowShaders {
 				"\t\tMUL R0.zw, R0.xyxy, R0.xyxy;\n"+
 				"\t\tADD R0.z, R0, R0.w;\n"+
 				"\t\tRSQ R0.z, R0.z;\n"+
+				"\t\tMUL R0.xy, R0.z, R0;\n"+
+				"\t\tMAD R0.xy, R0, c[3].y, c[3].y;\n"+
 				"\t\tRCP R0.z, R0.z;\n"+
 				"\t\tMUL R0.z, R0, c[3].x;\n"+
 				"\t\tMOV_SAT result.color.xyz, R0;\n"+
 				"\t\tEND\n"+
-				"\t\t# 17 instructions, 1 R-regs\n"+
+				"\t\t# 19 instructions, 1 R-regs\n"+
 				"\t\t\"\n"+
 				"\t\t}\n"+
 				"\n"+
@@ -1041,9 +1045,9 @@ class EasyflowShaders {
 				"\t\tFloat 2 [_EFLOW_OBJID]\n"+
 				"\t\tSetTexture 0 [_MainTex] 2D\n"+
 				"\t\t\"ps_2_0\n"+
-				"\t\t; 18 ALU, 2 TEX\n"+
+				"\t\t; 20 ALU, 2 TEX\n"+
 				"\t\tdcl_2d s0\n"+
-				"\t\tdef c3, 0.00000000, 1.00000000, 8.00000000, 0\n"+
+				"\t\tdef c3, 0.00000000, 1.00000000, 8.00000000, 0.50000000\n"+
 				"\t\tdcl t0.xyzw\n"+
 				"\t\tdcl t1.xyzw\n"+
 				"\t\tdcl t2.xy\n"+
@@ -1063,6 +1067,8 @@ class EasyflowShaders {
 				"\t\tmul_pp r0.xy, r1, r1\n"+
 				"\t\tadd_pp r0.x, r0, r0.y\n"+
 				"\t\trsq_pp r0.x, r0.x\n"+
+				"\t\tmul_pp r1.xy, r0.x, r1\n"+
+				"\t\tmad_pp r1.xy, r1, c3.w, c3.w\n"+
 				"\t\trcp_pp r0.x, r0.x\n"+
 				"\t\tmul_pp r1.z, r0.x, c3\n"+
 				"\t\tmov_pp r0.w, c2.x\n"+
@@ -1128,7 +1134,7 @@ class EasyflowShaders {
 				"\t\tFloat 2 [_EFLOW_OBJID]\n"+
 				"\t\tSetTexture 0 [_MainTex] 2D\n"+
 				"\t\t\"agal_ps\n"+
-				"\t\tc3 0.0 1.0 8.0 0.0\n"+
+				"\t\tc3 0.0 1.0 8.0 0.5\n"+
 				"\t\t[bc]\n"+
 				"\t\tciaaaaaaaaaaapacadaaaaoeaeaaaaaaaaaaaaaaafaababb tex r0, v3, s0 <2d wrap linear point>\n"+
 				"\t\tacaaaaaaaaaaabacaaaaaappacaaaaaaaaaaaaoeabaaaaaa sub r0.x, r0.w, c0\n"+
@@ -1146,8 +1152,11 @@ class EasyflowShaders {
 				"\t\tadaaaaaaaaaaadacabaaaafeacaaaaaaabaaaafeacaaaaaa mul r0.xy, r1.xyyy, r1.xyyy\n"+
 				"\t\tabaaaaaaaaaaabacaaaaaaaaacaaaaaaaaaaaaffacaaaaaa add r0.x, r0.x, r0.y\n"+
 				"\t\takaaaaaaaaaaabacaaaaaaaaacaaaaaaaaaaaaaaaaaaaaaa rsq r0.x, r0.x\n"+
+				"\t\tadaaaaaaabaaadacaaaaaaaaacaaaaaaabaaaafeacaaaaaa mul r1.xy, r0.x, r1.xyyy\n"+
 				"\t\tafaaaaaaaaaaabacaaaaaaaaacaaaaaaaaaaaaaaaaaaaaaa rcp r0.x, r0.x\n"+
 				"\t\tadaaaaaaabaaaeacaaaaaaaaacaaaaaaadaaaaoeabaaaaaa mul r1.z, r0.x, c3\n"+
+				"\t\tadaaaaaaabaaadacabaaaafeacaaaaaaadaaaappabaaaaaa mul r1.xy, r1.xyyy, c3.w\n"+
+				"\t\tabaaaaaaabaaadacabaaaafeacaaaaaaadaaaappabaaaaaa add r1.xy, r1.xyyy, c3.w\n"+
 				"\t\taaaaaaaaaaaaaiacacaaaaaaabaaaaaaaaaaaaaaaaaaaaaa mov r0.w, c2.x\n"+
 				"\t\taaaaaaaaaaaaahacabaaaakeacaaaaaaaaaaaaaaaaaaaaaa mov r0.xyz, r1.xyzz\n"+
 				"\t\tbgaaaaaaaaaaahacaaaaaakeacaaaaaaaaaaaaaaaaaaaaaa sat r0.xyz, r0.xyzz\n"+
@@ -1730,6 +1739,7 @@ class EasyflowShaders {
 				"\t\t  tmpvar_5 = mix ((pos_curr - pos_prev), xlv_TEXCOORD2, vec4(_EFLOW_SKINNED)).xyz;\n"+
 				"\t\t  motion = tmpvar_5;\n"+
 				"\t\t  motion.z = (8.0 * length (motion.xy));\n"+
+				"\t\t  motion.xy = ((normalize (motion.xy) * 0.5) + 0.5);\n"+
 				"\t\t  mediump vec3 tmpvar_6;\n"+
 				"\t\t  tmpvar_6 = clamp (motion, 0.0, 1.0);\n"+
 				"\t\t  highp vec4 tmpvar_7;\n"+
@@ -1814,6 +1824,7 @@ class EasyflowShaders {
 				"\t\t  tmpvar_5 = mix ((pos_curr - pos_prev), xlv_TEXCOORD2, vec4(_EFLOW_SKINNED)).xyz;\n"+
 				"\t\t  motion = tmpvar_5;\n"+
 				"\t\t  motion.z = (8.0 * length (motion.xy));\n"+
+				"\t\t  motion.xy = ((normalize (motion.xy) * 0.5) + 0.5);\n"+
 				"\t\t  mediump vec3 tmpvar_6;\n"+
 				"\t\t  tmpvar_6 = clamp (motion, 0.0, 1.0);\n"+
 				"\t\t  highp vec4 tmpvar_7;\n"+
@@ -1863,8 +1874,8 @@ class EasyflowShaders {
 				"\t\t}\n"+
 				"\t\tProgram \"fp\" {\n"+
 				"\t\t// Fragment combos: 1\n"+
-				"\t\t//   opengl - ALU: 17 to 17, TEX: 1 to 1\n"+
-				"\t\t//   d3d9 - ALU: 18 to 18, TEX: 2 to 2\n"+
+				"\t\t//   opengl - ALU: 19 to 19, TEX: 1 to 1\n"+
+				"\t\t//   d3d9 - ALU: 20 to 20, TEX: 2 to 2\n"+
 				"\t\tSubProgram \"opengl \" {\n"+
 				"\t\tKeywords { }\n"+
 				"\t\tFloat 0 [_Cutoff]\n"+
@@ -1873,9 +1884,9 @@ class EasyflowShaders {
 				"\t\tSetTexture 0 [_MainTex] 2D\n"+
 				"\t\t\"!!ARBfp1.0\n"+
 				"\t\tOPTION ARB_precision_hint_fastest;\n"+
-				"\t\t# 17 ALU, 1 TEX\n"+
+				"\t\t# 19 ALU, 1 TEX\n"+
 				"\t\tPARAM c[4] = { program.local[0..2],\n"+
-				"\t\t\t\t{ 8 } };\n"+
+				"\t\t\t\t{ 8, 0.5 } };\n"+
 				"\t\tTEMP R0;\n"+
 				"\t\tTEX R0.w, fragment.texcoord[3], texture[0], 2D;\n"+
 				"\t\tSLT R0.x, R0.w, c[0];\n"+
@@ -1891,11 +1902,13 @@ class EasyflowShaders {
 				"\t\tMUL R0.zw, R0.xyxy, R0.xyxy;\n"+
 				"\t\tADD R0.z, R0, R0.w;\n"+
 				"\t\tRSQ R0.z, R0.z;\n"+
+				"\t\tMUL R0.xy, R0.z, R0;\n"+
+				"\t\tMAD R0.xy, R0, c[3].y, c[3].y;\n"+
 				"\t\tRCP R0.z, R0.z;\n"+
 				"\t\tMUL R0.z, R0, c[3].x;\n"+
 				"\t\tMOV_SAT result.color.xyz, R0;\n"+
 				"\t\tEND\n"+
-				"\t\t# 17 instructions, 1 R-regs\n"+
+				"\t\t# 19 instructions, 1 R-regs\n"+
 				"\t\t\"\n"+
 				"\t\t}\n"+
 				"\n"+
@@ -1906,9 +1919,9 @@ class EasyflowShaders {
 				"\t\tFloat 2 [_EFLOW_OBJID]\n"+
 				"\t\tSetTexture 0 [_MainTex] 2D\n"+
 				"\t\t\"ps_2_0\n"+
-				"\t\t; 18 ALU, 2 TEX\n"+
+				"\t\t; 20 ALU, 2 TEX\n"+
 				"\t\tdcl_2d s0\n"+
-				"\t\tdef c3, 0.00000000, 1.00000000, 8.00000000, 0\n"+
+				"\t\tdef c3, 0.00000000, 1.00000000, 8.00000000, 0.50000000\n"+
 				"\t\tdcl t0.xyzw\n"+
 				"\t\tdcl t1.xyzw\n"+
 				"\t\tdcl t2.xy\n"+
@@ -1928,6 +1941,8 @@ class EasyflowShaders {
 				"\t\tmul_pp r0.xy, r1, r1\n"+
 				"\t\tadd_pp r0.x, r0, r0.y\n"+
 				"\t\trsq_pp r0.x, r0.x\n"+
+				"\t\tmul_pp r1.xy, r0.x, r1\n"+
+				"\t\tmad_pp r1.xy, r1, c3.w, c3.w\n"+
 				"\t\trcp_pp r0.x, r0.x\n"+
 				"\t\tmul_pp r1.z, r0.x, c3\n"+
 				"\t\tmov_pp r0.w, c2.x\n"+
@@ -1953,7 +1968,7 @@ class EasyflowShaders {
 				"\t\tFloat 2 [_EFLOW_OBJID]\n"+
 				"\t\tSetTexture 0 [_MainTex] 2D\n"+
 				"\t\t\"agal_ps\n"+
-				"\t\tc3 0.0 1.0 8.0 0.0\n"+
+				"\t\tc3 0.0 1.0 8.0 0.5\n"+
 				"\t\t[bc]\n"+
 				"\t\tciaaaaaaaaaaapacadaaaaoeaeaaaaaaaaaaaaaaafaababb tex r0, v3, s0 <2d wrap linear point>\n"+
 				"\t\tacaaaaaaaaaaabacaaaaaappacaaaaaaaaaaaaoeabaaaaaa sub r0.x, r0.w, c0\n"+
@@ -1971,8 +1986,11 @@ class EasyflowShaders {
 				"\t\tadaaaaaaaaaaadacabaaaafeacaaaaaaabaaaafeacaaaaaa mul r0.xy, r1.xyyy, r1.xyyy\n"+
 				"\t\tabaaaaaaaaaaabacaaaaaaaaacaaaaaaaaaaaaffacaaaaaa add r0.x, r0.x, r0.y\n"+
 				"\t\takaaaaaaaaaaabacaaaaaaaaacaaaaaaaaaaaaaaaaaaaaaa rsq r0.x, r0.x\n"+
+				"\t\tadaaaaaaabaaadacaaaaaaaaacaaaaaaabaaaafeacaaaaaa mul r1.xy, r0.x, r1.xyyy\n"+
 				"\t\tafaaaaaaaaaaabacaaaaaaaaacaaaaaaaaaaaaaaaaaaaaaa rcp r0.x, r0.x\n"+
 				"\t\tadaaaaaaabaaaeacaaaaaaaaacaaaaaaadaaaaoeabaaaaaa mul r1.z, r0.x, c3\n"+
+				"\t\tadaaaaaaabaaadacabaaaafeacaaaaaaadaaaappabaaaaaa mul r1.xy, r1.xyyy, c3.w\n"+
+				"\t\tabaaaaaaabaaadacabaaaafeacaaaaaaadaaaappabaaaaaa add r1.xy, r1.xyyy, c3.w\n"+
 				"\t\taaaaaaaaaaaaaiacacaaaaaaabaaaaaaaaaaaaaaaaaaaaaa mov r0.w, c2.x\n"+
 				"\t\taaaaaaaaaaaaahacabaaaakeacaaaaaaaaaaaaaaaaaaaaaa mov r0.xyz, r1.xyzz\n"+
 				"\t\tbgaaaaaaaaaaahacaaaaaakeacaaaaaaaaaaaaaaaaaaaaaa sat r0.xyz, r0.xyzz\n"+

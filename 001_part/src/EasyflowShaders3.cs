@@ -1366,6 +1366,7 @@ void main ()
   tmpvar_5 = mix ((pos_curr - pos_prev), xlv_TEXCOORD2, vec4(_EFLOW_SKINNED)).xyz;
   motion = tmpvar_5;
   motion.z = (8.0 * length (motion.xy));
+  motion.xy = ((normalize (motion.xy) * 0.5) + 0.5);
   mediump vec3 tmpvar_6;
   tmpvar_6 = clamp (motion, 0.0, 1.0);
   highp vec4 tmpvar_7;
@@ -1450,6 +1451,7 @@ void main ()
   tmpvar_5 = mix ((pos_curr - pos_prev), xlv_TEXCOORD2, vec4(_EFLOW_SKINNED)).xyz;
   motion = tmpvar_5;
   motion.z = (8.0 * length (motion.xy));
+  motion.xy = ((normalize (motion.xy) * 0.5) + 0.5);
   mediump vec3 tmpvar_6;
   tmpvar_6 = clamp (motion, 0.0, 1.0);
   highp vec4 tmpvar_7;
@@ -1499,8 +1501,8 @@ aaaaaaaaadaaamaeaaaaaaoeabaaaaaaaaaaaaaaaaaaaaaa mov v3.zw, c0
 }
 Program ""fp"" {
 // Fragment combos: 1
-//   opengl - ALU: 17 to 17, TEX: 1 to 1
-//   d3d9 - ALU: 18 to 18, TEX: 2 to 2
+//   opengl - ALU: 19 to 19, TEX: 1 to 1
+//   d3d9 - ALU: 20 to 20, TEX: 2 to 2
 SubProgram ""opengl "" {
 Keywords { }
 Float 0 [_Cutoff]
@@ -1509,9 +1511,9 @@ Float 2 [_EFLOW_OBJID]
 SetTexture 0 [_MainTex] 2D
 ""!!ARBfp1.0
 OPTION ARB_precision_hint_fastest;
-# 17 ALU, 1 TEX
+# 19 ALU, 1 TEX
 PARAM c[4] = { program.local[0..2],
-		{ 8 } };
+		{ 8, 0.5 } };
 TEMP R0;
 TEX R0.w, fragment.texcoord[3], texture[0], 2D;
 SLT R0.x, R0.w, c[0];
@@ -1527,11 +1529,13 @@ MAD R0.xy, R0.zwzw, c[1].x, R0;
 MUL R0.zw, R0.xyxy, R0.xyxy;
 ADD R0.z, R0, R0.w;
 RSQ R0.z, R0.z;
+MUL R0.xy, R0.z, R0;
+MAD R0.xy, R0, c[3].y, c[3].y;
 RCP R0.z, R0.z;
 MUL R0.z, R0, c[3].x;
 MOV_SAT result.color.xyz, R0;
 END
-# 17 instructions, 1 R-regs
+# 19 instructions, 1 R-regs
 ""
 }
 
@@ -1542,9 +1546,9 @@ Float 1 [_EFLOW_SKINNED]
 Float 2 [_EFLOW_OBJID]
 SetTexture 0 [_MainTex] 2D
 ""ps_2_0
-; 18 ALU, 2 TEX
+; 20 ALU, 2 TEX
 dcl_2d s0
-def c3, 0.00000000, 1.00000000, 8.00000000, 0
+def c3, 0.00000000, 1.00000000, 8.00000000, 0.50000000
 dcl t0.xyzw
 dcl t1.xyzw
 dcl t2.xy
@@ -1564,6 +1568,8 @@ mad_pp r1.xy, r1, c1.x, r0
 mul_pp r0.xy, r1, r1
 add_pp r0.x, r0, r0.y
 rsq_pp r0.x, r0.x
+mul_pp r1.xy, r0.x, r1
+mad_pp r1.xy, r1, c3.w, c3.w
 rcp_pp r0.x, r0.x
 mul_pp r1.z, r0.x, c3
 mov_pp r0.w, c2.x
@@ -1589,7 +1595,7 @@ Float 1 [_EFLOW_SKINNED]
 Float 2 [_EFLOW_OBJID]
 SetTexture 0 [_MainTex] 2D
 ""agal_ps
-c3 0.0 1.0 8.0 0.0
+c3 0.0 1.0 8.0 0.5
 [bc]
 ciaaaaaaaaaaapacadaaaaoeaeaaaaaaaaaaaaaaafaababb tex r0, v3, s0 <2d wrap linear point>
 acaaaaaaaaaaabacaaaaaappacaaaaaaaaaaaaoeabaaaaaa sub r0.x, r0.w, c0
@@ -1607,8 +1613,11 @@ abaaaaaaabaaadacabaaaafeacaaaaaaaaaaaafeacaaaaaa add r1.xy, r1.xyyy, r0.xyyy
 adaaaaaaaaaaadacabaaaafeacaaaaaaabaaaafeacaaaaaa mul r0.xy, r1.xyyy, r1.xyyy
 abaaaaaaaaaaabacaaaaaaaaacaaaaaaaaaaaaffacaaaaaa add r0.x, r0.x, r0.y
 akaaaaaaaaaaabacaaaaaaaaacaaaaaaaaaaaaaaaaaaaaaa rsq r0.x, r0.x
+adaaaaaaabaaadacaaaaaaaaacaaaaaaabaaaafeacaaaaaa mul r1.xy, r0.x, r1.xyyy
 afaaaaaaaaaaabacaaaaaaaaacaaaaaaaaaaaaaaaaaaaaaa rcp r0.x, r0.x
 adaaaaaaabaaaeacaaaaaaaaacaaaaaaadaaaaoeabaaaaaa mul r1.z, r0.x, c3
+adaaaaaaabaaadacabaaaafeacaaaaaaadaaaappabaaaaaa mul r1.xy, r1.xyyy, c3.w
+abaaaaaaabaaadacabaaaafeacaaaaaaadaaaappabaaaaaa add r1.xy, r1.xyyy, c3.w
 aaaaaaaaaaaaaiacacaaaaaaabaaaaaaaaaaaaaaaaaaaaaa mov r0.w, c2.x
 aaaaaaaaaaaaahacabaaaakeacaaaaaaaaaaaaaaaaaaaaaa mov r0.xyz, r1.xyzz
 bgaaaaaaaaaaahacaaaaaakeacaaaaaaaaaaaaaaaaaaaaaa sat r0.xyz, r0.xyzz

@@ -13,8 +13,8 @@ public class CameraSwitch : MonoBehaviour
 	void Awake()
 	{
 		m_curCtrlIndex = 0;
-		// With no controllers the component disables itself, which also guards the modulo in
-		// NextCameraCtrl against zero.
+		// With no controllers the component disables itself; NextCameraCtrl, which others call
+		// even so, then returns at once.
 		if( m_cameras.Length == 0 )
 		{
 			enabled = false;
@@ -52,6 +52,8 @@ public class CameraSwitch : MonoBehaviour
 
 	public void NextCameraCtrl()
 	{
+		if( m_cameras.Length == 0 )
+			return;
 		m_curCtrlIndex = (m_curCtrlIndex + 1) % m_cameras.Length;
 		SwitchCameraCtrl(m_curCtrlIndex);
 	}

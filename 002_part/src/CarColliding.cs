@@ -31,8 +31,9 @@ public class CarColliding : MonoBehaviour {
     void OnCollisionStay(Collision collInfo)
     {
 		float j = collInfo.relativeVelocity.magnitude;
-		// Contacts under 2 units of relative speed make no sparks.
-		if (j > 2)
+		// Contacts under 2 units of relative speed make no sparks, nor any while disabled: the
+		// emitter is gone then, though contacts still arrive.
+		if (j > 2 && m_sparks)
 		{
             foreach (ContactPoint contact in collInfo.contacts)
 			{

@@ -134,9 +134,9 @@ public partial class ReplayStream
             datalist[idx] = tmp;
         }
 
-        // Passing None as minType means any fit, even Const, is accepted against the last key
-        // alone.
-        newtype = GetFloatExtType(time, value, datalist, idx, InterpType.None);
+        // Passing Const as minType takes the first model that fits: Const against the last key
+        // alone, else the lowest higher order that the earlier keys allow.
+        newtype = GetFloatExtType(time, value, datalist, idx, InterpType.Const);
 
         // No model fits, so the new sample becomes a real key and the previous segment is a step
         // or straight segment.
@@ -213,7 +213,7 @@ public partial class ReplayStream
             m_vec3Keys[idx] = tmp;
         }
 
-        newtype = GetVec3ExtType(time, value, m_vec3Keys, idx, InterpType.None);
+        newtype = GetVec3ExtType(time, value, m_vec3Keys, idx, InterpType.Const);
 
         if (newtype == InterpType.None)
         {
@@ -394,7 +394,7 @@ public partial class ReplayStream
                     CoefsParab(key0.time, key1.time, key2.time, time, out alpha, out beta);
                     // Nested Lerp reproduces the Lagrange sum: with weights alpha, beta and
                     // 1-alpha-beta, the inner Lerp blends keys 0 and 1 in ratio beta/(1-alpha).
-                    value = Mathf.Lerp(Mathf.Lerp(key0.value, key1.value, beta / (1.0f - alpha)), key2.value, alpha);
+                    value = LerpUnclamped(LerpUnclamped(key0.value, key1.value, beta / (1.0f - alpha)), key2.value, alpha);
                 }
                 break;
             case InterpType.Cubic:
@@ -407,7 +407,7 @@ public partial class ReplayStream
                     float alpha, beta, gamma;
 
                     CoefsCubic(key0.time, key1.time, key2.time, key3.time, time, out alpha, out beta, out gamma);
-                    value = Mathf.Lerp(Mathf.Lerp(Mathf.Lerp(key0.value, key1.value, gamma / (1.0f - alpha - beta)), key2.value, beta / (1.0f - alpha)), key3.value, alpha);
+                    value = LerpUnclamped(LerpUnclamped(LerpUnclamped(key0.value, key1.value, gamma / (1.0f - alpha - beta)), key2.value, beta / (1.0f - alpha)), key3.value, alpha);
                 }
                 break;
         }
@@ -657,7 +657,7 @@ public partial class ReplayStream
 
         CoefsLinear(key0.time, key1.time, time, out alpha);
 
-        float cvalue = Mathf.Lerp(key0.value, key1.value, alpha);
+        float cvalue = LerpUnclamped(key0.value, key1.value, alpha);
 
         if (Mathf.Abs(cvalue - value) < FLOAT_EPSILON)
         {
@@ -675,8 +675,8 @@ public partial class ReplayStream
 
         CoefsParab(key_1.time, key0.time, key1.time, time, out alpha, out beta);
 
-        float cvalue1 = Mathf.Lerp(key_1.value, key0.value, beta / (1.0f - alpha));
-        cvalue = Mathf.Lerp(cvalue1, key1.value, alpha);
+        float cvalue1 = LerpUnclamped(key_1.value, key0.value, beta / (1.0f - alpha));
+        cvalue = LerpUnclamped(cvalue1, key1.value, alpha);
 
         if (Mathf.Abs(cvalue - value) < FLOAT_EPSILON)
         {
@@ -694,9 +694,9 @@ public partial class ReplayStream
 
         CoefsCubic(key_2.time, key_1.time, key0.time, key1.time, time, out alpha, out beta, out gamma);
 
-        float cvalue2 = Mathf.Lerp(key_2.value, key_1.value, gamma / (1.0f - alpha - beta));
-        cvalue1 = Mathf.Lerp(cvalue2, key0.value, beta / (1.0f - alpha));
-        cvalue = Mathf.Lerp(cvalue1, key1.value, alpha);
+        float cvalue2 = LerpUnclamped(key_2.value, key_1.value, gamma / (1.0f - alpha - beta));
+        cvalue1 = LerpUnclamped(cvalue2, key0.value, beta / (1.0f - alpha));
+        cvalue = LerpUnclamped(cvalue1, key1.value, alpha);
 
         if (Mathf.Abs(cvalue - value) < FLOAT_EPSILON)
         {
@@ -731,7 +731,7 @@ public partial class ReplayStream
 
         CoefsLinear(lastkey.time, key.time, time, out alpha);
 
-        if (Vector3.Magnitude(Vector3.Lerp(lastkey.value, key.value, alpha) - value) < VEC3_EPSILON)
+        if (Vector3.Magnitude(LerpUnclamped(lastkey.value, key.value, alpha) - value) < VEC3_EPSILON)
         {
             type = InterpType.Linear;
         }
@@ -857,5 +857,18 @@ public partial class ReplayStream
         alpha = (t - t1) * (t - t2) * (t - t3) / ((t0 - t1) * (t0 - t2) * (t0 - t3));
         beta = (t - t0) * (t - t2) * (t - t3) / ((t1 - t0) * (t1 - t2) * (t1 - t3));
         gamma = (t - t0) * (t - t1) * (t - t3) / ((t2 - t0) * (t2 - t1) * (t2 - t3));
+    }
+
+    /// <summary>
+    /// Lerp without clamping t, so a fit can extrapolate past its last key: a=0, b=1, t=2 gives 2.
+    /// </summary>
+    private static float LerpUnclamped(float a, float b, float t)
+    {
+        return a + (b - a) * t;
+    }
+
+    private static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t)
+    {
+        return a + (b - a) * t;
     }
 }

@@ -28,9 +28,10 @@ public class SettingsState : BaseMenuState
 
     private void ShowSettings(bool show)
     {
-        // The settings panel draws from OnGUI, which runs only while that component is enabled.
+        // The settings panel draws from OnGUI, which runs only while that component is enabled;
+        // without a Settings object to edit it stays off.
         SettingsUI ui = FindObjectOfType(typeof(SettingsUI)) as SettingsUI;
         if(ui)
-            ui.enabled = show;
+            ui.enabled = show && FindObjectOfType(typeof(Settings));
     }
 }

@@ -120,6 +120,7 @@ public class CARXStarter : MonoBehaviour
 					if (m_startStarterSource)
 						m_startStarterSource.Play();
 					// Once the engine catches, cranking stops for the rest of this press.
+					m_car.starter = 0.0f;
 					m_starterWork = false;
 				}
 			}
