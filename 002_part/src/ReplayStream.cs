@@ -242,7 +242,9 @@ public partial class ReplayStream
     }
 
     /// <summary>
-    /// Same scheme as WriteFloat with fits tested on raw quaternion components.
+    /// Same scheme as WriteFloat with fits tested on raw quaternion components, except that a new
+    /// sample is fitted against the last key alone (minType None) and the fits use the clamped
+    /// Slerp, so every changed rotation stays a key.
     /// </summary>
     public void WriteQuaternion(float time, Quaternion value)
     {
