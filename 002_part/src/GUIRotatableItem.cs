@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [AddComponentMenu("")]
-public partial class GUIRotatableItem : MonoBehaviour
+public class GUIRotatableItem : MonoBehaviour
 {
 	[SerializeField]private Texture2D m_texture;
 	[SerializeField]private GUIUtil.Order m_depthOrder = GUIUtil.Order.Normal;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [AddComponentMenu("")]
-public partial class GUIUtil : MonoBehaviour
+public class GUIUtil : MonoBehaviour
 {
 	public enum Order : int
 	{

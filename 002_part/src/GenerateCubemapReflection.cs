@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 
 [AddComponentMenu("Rendering/GenerateCubemapReflection")]
-public partial class GenerateCubemapReflection : MonoBehaviour
+public class GenerateCubemapReflection : MonoBehaviour
 {
 	[SerializeField] private int m_CubemapSize;
 	[SerializeField] private bool m_GenerateOnce;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [AddComponentMenu("")]
-public partial class HUD : MonoBehaviour
+public class HUD : MonoBehaviour
 {
 	[System.Serializable]
 	public abstract class Widget
@@ -59,7 +59,7 @@ public partial class HUD : MonoBehaviour
 
 
 	[System.Serializable]
-	public partial class ImageWidget : Widget
+	public class ImageWidget : Widget
 	{
 		[SerializeField]private Texture2D m_imageTexture;
 		[SerializeField]private Rect m_imageRect;

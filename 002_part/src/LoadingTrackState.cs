@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public partial class LoadingTrackState : DemoBaseState
+public class LoadingTrackState : DemoBaseState
 {
 	[SerializeField] private Texture2D m_loadingScreen;
 	[SerializeField] private GUISkin m_skin;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class ReplayStream
+public class ReplayStream
 {
     /// <summary>
     /// Ordered from least to most previous keys needed; the writers compare members with CompareTo,

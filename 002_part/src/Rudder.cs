@@ -2,7 +2,7 @@ using UnityEngine;
 using CarX;
 
 [AddComponentMenu("Car/Rudder")]
-public partial class Rudder : MonoBehaviour
+public class Rudder : MonoBehaviour
 {
     [SerializeField]
     private Car m_car;

@@ -2,7 +2,7 @@ using UnityEngine;
 using CarX;
 
 [AddComponentMenu("Car/SpeedoArrow")]
-public partial class SpeedoArrow : MonoBehaviour
+public class SpeedoArrow : MonoBehaviour
 {
     [SerializeField]
     private Car m_car;

@@ -2,10 +2,10 @@ using System;
 using UnityEngine;
 
 [AddComponentMenu("CarX/Additional/SmokeObstacles")]
-public partial class CARXSmokeObstacles : MonoBehaviour
+public class CARXSmokeObstacles : MonoBehaviour
 {
 	[Serializable]
-	partial class Obstacle
+	class Obstacle
 	{
 		public Vector3 center;
 		public float radius;

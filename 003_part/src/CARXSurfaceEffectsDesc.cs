@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [AddComponentMenu("CarX/Additional/SurfaceEffectsDesc")]
-public partial class CARXSurfaceEffectsDesc : MonoBehaviour
+public class CARXSurfaceEffectsDesc : MonoBehaviour
 {
 	[SerializeField]
 	private AudioClip m_skidAudioClip; // Skid

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [AddComponentMenu("CarX/Additional/TrailerJoint")]
-public partial class CARXTrailerJoint : MonoBehaviour
+public class CARXTrailerJoint : MonoBehaviour
 {
 	[SerializeField]
 	private CarX.Car m_car;

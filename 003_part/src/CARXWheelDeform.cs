@@ -7,7 +7,7 @@ using CarX;
 [AddComponentMenu("CarX/Additional/WheelDeform")]
 [RequireComponent(typeof(CARXWheelAccessor))]
 
-public partial class CARXWheelDeform : MonoBehaviour
+public class CARXWheelDeform : MonoBehaviour
 {
   [Serializable]
 
