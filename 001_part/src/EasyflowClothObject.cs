@@ -52,7 +52,7 @@ public sealed class EasyflowClothObject : EasyflowObjectBase {
         // Equal counts mean the cloth simulates every mesh vertex, so indices carry over
         // unchanged. Otherwise vertices at the same position are merged. For example, a cube
         // corner stored three times for hard normals becomes one vertex.
-        if (((Cloth)m_cloth).vertices.Length == m_cloth.mesh.vertices.Length) {
+        if (m_cloth.vertices.Length == m_cloth.mesh.vertices.Length) {
             unityClothVertices = vertices;
             unityClothTriangles = triangles;
         }
@@ -105,12 +105,12 @@ public sealed class EasyflowClothObject : EasyflowObjectBase {
         Matrix4x4 prevViewProjMatrix = Owner.PrevViewProjMatrix;
         Matrix4x4 viewProjMatrix = Owner.ViewProjMatrix;
         Vector4 prevCenter, currCenter, prevVertex, currVertex;
-        Vector3[] unityClothVertices = ((Cloth)m_cloth).vertices;
+        Vector3[] unityClothVertices = m_cloth.vertices;
 
         // Compute motion vectors:
         for (int i = 0; i < m_vertexCount; i++) {
             prevVertex = m_currCenters[i]; prevVertex.w = 1f;
-            currVertex = (Vector4)unityClothVertices[i]; currVertex.w = 1f;
+            currVertex = unityClothVertices[i]; currVertex.w = 1f;
             m_prevCenters[i] = m_currCenters[i];
             m_currCenters[i] = currVertex;
             prevCenter = prevViewProjMatrix * prevVertex;
@@ -149,7 +149,7 @@ public sealed class EasyflowClothObject : EasyflowObjectBase {
             for (int i = 0; i < m_vertexCount; i++) {
                 m_motions[i] = Vector2.zero;
             }
-            m_clonedMesh.vertices = ((Cloth)m_cloth).vertices;
+            m_clonedMesh.vertices = m_cloth.vertices;
             m_clonedMesh.uv = m_motions;
         }
     }

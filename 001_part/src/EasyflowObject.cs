@@ -81,7 +81,6 @@ public sealed class EasyflowObject : EasyflowObjectBase {
                 }
             }
 
-            m_prevModelViewProj = m_currModelViewProj;
             m_currModelViewProj = Owner.ViewProjMatrix * m_currWorld;
         }
 

@@ -361,7 +361,7 @@ public class CarUI : MonoBehaviour
 		GUILayout.FlexibleSpace();
 		GUILayout.EndHorizontal();
         // Rounded so the float slider snaps to whole list indices.
-        int value = Mathf.RoundToInt(GUILayout.HorizontalSlider((float)val, 0, list.Length - 1, GUILayout.Width(190)));
+        int value = Mathf.RoundToInt(GUILayout.HorizontalSlider(val, 0, list.Length - 1, GUILayout.Width(190)));
         if (value != val)
         {
             m_changed = true;

@@ -122,7 +122,7 @@ public class CARXEngineSound : MonoBehaviour
 			m_fadeVolume = 0.0f; return;
 		}
 
-		float volume = m_volume * m_fadeVolume; ;
+		float volume = m_volume * m_fadeVolume;
 		float rpm = m_car.rpm;
 		float load = m_car.load;
 

@@ -122,7 +122,6 @@ public class CARXWheelForces : MonoBehaviour
     if (forceline != null)
     {
       Destroy(forceline.gameObject);
-      forceline = null;
     }
   }
 }
