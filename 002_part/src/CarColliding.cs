@@ -30,19 +30,19 @@ public class CarColliding : MonoBehaviour {
 
     void OnCollisionStay(Collision collInfo)
     {
-		float j = collInfo.relativeVelocity.magnitude;
+		float relativeSpeed = collInfo.relativeVelocity.magnitude;
 		// Contacts under 2 units of relative speed make no sparks, nor any while disabled: the
 		// emitter is gone then, though contacts still arrive.
-		if (j > 2 && m_sparks)
+		if (relativeSpeed > 2 && m_sparks)
 		{
             foreach (ContactPoint contact in collInfo.contacts)
 			{
 				m_sparks.transform.position = contact.point;
-				// Unit direction of the impact; j is above 2 here, so no division by zero.
-				m_sparks.worldVelocity = collInfo.relativeVelocity / j;
-				// Count grows with speed: at j = 10 each contact emits maxEmission particles, at j
-				// = 5 half of them.
-				m_sparks.Emit((int)(m_sparks.maxEmission * j * 0.1f));
+				// Unit direction of the impact; the speed is above 2 here, so no division by zero.
+				m_sparks.worldVelocity = collInfo.relativeVelocity / relativeSpeed;
+				// Count grows with speed: at relativeSpeed 10 each contact emits maxEmission
+				// particles, at 5 half of them.
+				m_sparks.Emit((int)(m_sparks.maxEmission * relativeSpeed * 0.1f));
 			}
 		}
 	}

@@ -128,17 +128,17 @@ public class CARXEngineSound : MonoBehaviour
 
 		// ищем соответстующий диапозон для обрабатываемого шага
 		for (int i = 0; i < m_ranges.Length; ++i) {
-			RangeRPM RPM = m_ranges[i];
+			RangeRPM range = m_ranges[i];
 
-			if (rpm >= RPM.minRPM * m_coefRPM && rpm <= RPM.maxRPM * m_coefRPM) {
-				BlendSounds(rpm, load, volume, RPM);
+			if (rpm >= range.minRPM * m_coefRPM && rpm <= range.maxRPM * m_coefRPM) {
+				BlendSounds(rpm, load, volume, range);
 				break;
 			}
 
 			if (i + 1 < m_ranges.Length) {
 				RangeRPM next = m_ranges[i + 1];
-				if (rpm >= RPM.maxRPM * m_coefRPM && rpm <= next.minRPM * m_coefRPM) {
-					BlendSounds(rpm, load, volume, RPM, next);
+				if (rpm >= range.maxRPM * m_coefRPM && rpm <= next.minRPM * m_coefRPM) {
+					BlendSounds(rpm, load, volume, range, next);
 					break;
 				}
 			}

@@ -62,8 +62,8 @@ public class CARXTurboSound : MonoBehaviour
 
 		if (m_car.engineTurboCharged)
 		{
-			float trbBoost, trbRPM, trbInput;
-			m_car.GetEngineTurboParams(out trbBoost, out trbRPM, out trbInput);
+			float trbBoost, trbRPM, trbBlowOff;
+			m_car.GetEngineTurboParams(out trbBoost, out trbRPM, out trbBlowOff);
 
 			// Loudness reaches full at trbRPM 0.2. Example: trbRPM 0.1 gives p 0.5.
 			float p = trbRPM * 5.0f;
@@ -77,18 +77,18 @@ public class CARXTurboSound : MonoBehaviour
 			if (!m_turboSource.isPlaying)
 				m_turboSource.Play();
 
-			// The blow-off volume is updated only while trbInput rises, and the sound starts if it
-			// isn't already playing. It stops once trbInput drops to zero or below.
-			if (trbInput <= 0.0f)
+			// The blow-off volume is updated only while trbBlowOff rises, and the sound starts if it
+			// isn't already playing. It stops once trbBlowOff drops to zero or below.
+			if (trbBlowOff <= 0.0f)
 				m_turboBlowSource.Stop();
-			else if (trbInput > m_blowOffPrev)
+			else if (trbBlowOff > m_blowOffPrev)
 			{
-				m_turboBlowSource.volume = 2.0f * trbInput * 0.7f * m_volume;
+				m_turboBlowSource.volume = 2.0f * trbBlowOff * 0.7f * m_volume;
 				if (!m_turboBlowSource.isPlaying)
 					m_turboBlowSource.Play();
 			}
 			// Kept for the rising check on the next frame.
-			m_blowOffPrev = trbInput;
+			m_blowOffPrev = trbBlowOff;
 		}
 		else
 		{

@@ -291,14 +291,14 @@ public class CARXWheelDeform : MonoBehaviour
       maxY = radius - deform.distance;
     }
     
-    float halfdiscDiam = m_currentWheelDiam * 0.5f;
+    float halfWheelDiam = m_currentWheelDiam * 0.5f;
     // This is the sidewall height, shrunk to 97%. It sets the tangent falloff range (3×) and the
     // squash falloff range (4×).
-    float tyreDepth = (halfdiscDiam - m_currentDiscDiam * 0.5f) * 0.97f;
+    float tyreDepth = (halfWheelDiam - m_currentDiscDiam * 0.5f) * 0.97f;
 
     float prefOneByDist = 1.0f / (radius * 2.0f);
     float discRadius = m_currentDiscDiam * 0.5f;
-    float invNormDist = 1.0f / (halfdiscDiam - m_currentDiscDiam * 0.5f);
+    float invNormDist = 1.0f / (halfWheelDiam - m_currentDiscDiam * 0.5f);
     float prefOneByRadius3 = 1.0f / (tyreDepth * 3.0f);
     float prefOneByRadius4 = 1.0f / (tyreDepth * 4.0f);
     Vector3 tmp;
