@@ -270,9 +270,9 @@ public class CarUI : MonoBehaviour
 	private bool Toggle(int col, int row, bool leftAlign, string name, bool val)
 	{
 		Rect scr = new Rect(0, pv + row * pv + row * sh, sw, sh);
-        // Right-aligned cells count leftward from the screen edge; the 200 + 8 is one cell width
-        // plus one gap, matching sw and ph.
-        scr.x = leftAlign ? (ph + col * ph + col * sw) : ((Screen.width - (200 + 8)) - (col * ph + col * sw));
+        // Right-aligned cells count leftward from the screen edge, starting one cell width and one
+        // gap in from it.
+        scr.x = leftAlign ? (ph + col * ph + col * sw) : ((Screen.width - (sw + ph)) - (col * ph + col * sw));
 
 		GUI.Box(scr, GUIContent.none);
 		
@@ -313,7 +313,7 @@ public class CarUI : MonoBehaviour
         float min, float max)
 	{
 		Rect r = new Rect(0, pv + row * pv + row * sh, sw, sh);
-        r.x = leftAlign ? (ph + col * ph + col * sw) : ((Screen.width - (200 + 8)) - (col * ph + col * sw));
+        r.x = leftAlign ? (ph + col * ph + col * sw) : ((Screen.width - (sw + ph)) - (col * ph + col * sw));
 
 		string s = string.IsNullOrEmpty(unit) ? name : string.Format("{0} ({1})", name, unit);
 
@@ -343,7 +343,7 @@ public class CarUI : MonoBehaviour
     private int List(int col, int row, bool leftAlign, string name, string unit, int val, string[] list)
 	{
 		Rect r = new Rect(0, pv + row * pv + row * sh, sw, sh);
-        r.x = leftAlign ? (ph + col * ph + col * sw) : ((Screen.width - (200 + 8)) - (col * ph + col * sw));
+        r.x = leftAlign ? (ph + col * ph + col * sw) : ((Screen.width - (sw + ph)) - (col * ph + col * sw));
 
 		string s = string.IsNullOrEmpty(unit) ? name : string.Format("{0} ({1})", name, unit);
 		
